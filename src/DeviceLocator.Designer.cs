@@ -87,6 +87,7 @@ namespace ICC_Device_Locator
             this.locateButton.TabIndex = 1;
             this.locateButton.Text = "Locate";
             this.locateButton.UseVisualStyleBackColor = true;
+            this.locateButton.Click += new System.EventHandler(this.locateButton_Click);
             // 
             // networkSettingsButton
             // 
@@ -214,6 +215,7 @@ namespace ICC_Device_Locator
             this.Name = "DeviceLocator";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Device Locator";
+            this.Shown += new System.EventHandler(this.locateButton_Click);
             this.ResumeLayout(false);
 
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
 
@@ -6,9 +7,39 @@ namespace ICC_Device_Locator
 {
     public partial class DeviceLocator : Form
     {
+        /// <summary>
+        /// The located controllers, in the order of the list's rows.
+        /// </summary>
+        private List<Controller> controllers = new List<Controller>();
+
         public DeviceLocator()
         {
             InitializeComponent();
+            UpdateButtons();
+        }
+
+        /// <summary>
+        /// Locates when the window is first shown and on the Locate button.
+        /// </summary>
+        private void locateButton_Click(object sender, EventArgs e)
+        {
+            LocateControllers();
+        }
+
+        private void LocateControllers()
+        {
+            List<Controller> found = new List<Controller>();
+            using (ProgressForm progress = new ProgressForm("Locate Controllers", Controller.Locate, found))
+            {
+                progress.ShowDialog(this);
+            }
+            controllers = found;
+            controllerList.Items.Clear();
+            foreach (Controller controller in found)
+            {
+                controllerList.Items.Add(new ListViewItem(new[] { controller.MacAddress,
+                    controller.Interfaces.Count > 0 ? controller.Interfaces[0].IpAddress.ToString() : "", controller.Mode }));
+            }
             UpdateButtons();
         }
 

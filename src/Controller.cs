@@ -20,6 +20,10 @@ namespace ICC_Device_Locator
         /// How long replies to a locate request are gathered, in milliseconds.
         /// </summary>
         private const int LocateWindow = 2000;
+        /// <summary>
+        /// How long a command waits for the controller's reply, in milliseconds.
+        /// </summary>
+        private const int ReplyTimeout = 3000;
 
         public string MacAddress { get; private set; }
         public string Mode { get; private set; }
@@ -55,7 +59,7 @@ namespace ICC_Device_Locator
             BackgroundWorker worker = (BackgroundWorker)sender;
             List<Controller> found = new List<Controller>();
             worker.ReportProgress(0, "Locating controllers...");
-            using (UdpClient client = Send("LOCATE"))
+            using (UdpClient client = SendRequest("LOCATE"))
             {
                 ReadReplies(client, worker, e, LocateWindow, reply =>
                 {
@@ -72,10 +76,50 @@ namespace ICC_Device_Locator
         }
 
         /// <summary>
+        /// The command that sets one interface, named by its index in Interfaces, to DHCP or to
+        /// static settings.
+        /// </summary>
+        public static string NetworkSettingsCommand(string macAddress, byte interfaceIndex, bool isDhcp,
+            IPAddress ipAddress, IPAddress subnetMask, IPAddress defaultGateway)
+        {
+            return isDhcp ? String.Format("SET {0} {1} DHCP", macAddress, interfaceIndex)
+                : String.Format("SET {0} {1} STATIC {2} {3} {4}", macAddress, interfaceIndex, ipAddress, subnetMask, defaultGateway);
+        }
+
+        /// <summary>
+        /// Work function: sends the command given as the argument, "COMMAND mac ...", and waits
+        /// for the controller's reply, "OK text" or "ERROR text". The text is the result, or
+        /// the message of the failure.
+        /// </summary>
+        public static void SendCommand(object sender, DoWorkEventArgs e)
+        {
+            BackgroundWorker worker = (BackgroundWorker)sender;
+            string command = (string)e.Argument;
+            string macAddress = command.Split(' ')[1];
+            string reply = null;
+            worker.ReportProgress(0, "Waiting for controller " + macAddress + "...");
+            using (UdpClient client = SendRequest(command))
+            {
+                ReadReplies(client, worker, e, ReplyTimeout, text =>
+                {
+                    reply = text;
+                    return true;
+                });
+            }
+            if (e.Cancel)
+                return;
+            if (reply == null)
+                throw new TimeoutException("No reply from controller " + macAddress + ".");
+            if (reply.StartsWith("ERROR "))
+                throw new InvalidOperationException(reply.Substring(6));
+            e.Result = reply.Substring(reply.IndexOf(' ') + 1);
+        }
+
+        /// <summary>
         /// Sends one request to the configured address and port, from a new socket that then
         /// receives the replies.
         /// </summary>
-        private static UdpClient Send(string request)
+        private static UdpClient SendRequest(string request)
         {
             IPEndPoint target = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["LocateAddress"]),
                 Int32.Parse(ConfigurationManager.AppSettings["LocatePort"]));

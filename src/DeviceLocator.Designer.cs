@@ -97,6 +97,7 @@ namespace ICC_Device_Locator
             this.networkSettingsButton.TabIndex = 2;
             this.networkSettingsButton.Text = global::ICC_Device_Locator.Properties.Resources.NetworkSettingsButton;
             this.networkSettingsButton.UseVisualStyleBackColor = true;
+            this.networkSettingsButton.Click += new System.EventHandler(this.networkSettingsButton_Click);
             // 
             // networkSettingsMessage
             // 

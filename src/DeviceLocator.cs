@@ -43,6 +43,39 @@ namespace ICC_Device_Locator
             UpdateButtons();
         }
 
+        private Controller SelectedController
+        {
+            get { return controllers[controllerList.SelectedIndices[0]]; }
+        }
+
+        /// <summary>
+        /// Sends the selected controller the settings chosen in the Network Settings dialog;
+        /// Cancel sends nothing.
+        /// </summary>
+        private void networkSettingsButton_Click(object sender, EventArgs e)
+        {
+            Controller controller = SelectedController;
+            using (NetworkSettingsForm settings = new NetworkSettingsForm(controller.Interfaces))
+            {
+                if (settings.ShowDialog(this) != DialogResult.OK)
+                    return;
+                SendCommand(networkSettingsButton, Controller.NetworkSettingsCommand(controller.MacAddress,
+                    settings.SelectedInterface, settings.IsDhcp, settings.IpAddress, settings.SubnetMask, settings.DefaultGateway));
+            }
+        }
+
+        /// <summary>
+        /// Sends a command through a ProgressForm titled after its button, then locates again.
+        /// </summary>
+        private void SendCommand(Button button, string command)
+        {
+            using (ProgressForm progress = new ProgressForm(button.Text.TrimEnd('.'), Controller.SendCommand, command))
+            {
+                progress.ShowDialog(this);
+            }
+            LocateControllers();
+        }
+
         /// <summary>
         /// The six controller buttons act on the selected controller, so they are enabled only
         /// while one is selected.

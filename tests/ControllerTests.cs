@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
+using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using ControllerStandIn;
@@ -65,6 +66,30 @@ namespace ICC_Device_Locator.Tests
                 Assert.True(controller.Interfaces[1].IsReadOnly);
             }
             Assert.Equal("192.168.1.102", found[1].Interfaces[0].IpAddress.ToString());
+        }
+
+        [Fact]
+        public void NetworkSettingsReachTheNamedControllerAlone()
+        {
+            string command = Controller.NetworkSettingsCommand(Locate()[0].MacAddress, 0, false,
+                IPAddress.Parse("172.16.5.20"), IPAddress.Parse("255.255.0.0"), IPAddress.Parse("172.16.0.1"));
+            Assert.Contains("eth0", (string)Run(Controller.SendCommand, command).Result);
+            List<Controller> found = Locate();
+            NetworkSettingsForm.NetworkInterfaceInfo changed = found[0].Interfaces[0];
+            Assert.False(changed.DhcpEnabled);
+            Assert.Equal("172.16.5.20", changed.IpAddress.ToString());
+            Assert.Equal("255.255.0.0", changed.SubnetMask.ToString());
+            Assert.Equal("172.16.0.1", changed.DefaultGateway.ToString());
+            Assert.True(found[1].Interfaces[0].DhcpEnabled);
+            Assert.Equal("192.168.1.102", found[1].Interfaces[0].IpAddress.ToString());
+        }
+
+        [Fact]
+        public void ReadOnlyInterfaceRefusalIsTheFailure()
+        {
+            string command = Controller.NetworkSettingsCommand(Locate()[0].MacAddress, 1, true, null, null, null);
+            Exception failure = Assert.Throws<InvalidOperationException>(() => Run(Controller.SendCommand, command));
+            Assert.Contains("read-only", failure.Message);
         }
 
         [Fact]

@@ -77,6 +77,40 @@ namespace ControllerStandIn
                 foreach (Device device in devices)
                     Reply(from, "CONTROLLER " + device.Mac + " " + device.Mode + "\n" + String.Join("\n", device.Interfaces));
                 Console.WriteLine("LOCATE from {0}: answered for {1} controllers", from, devices.Count);
+                return;
+            }
+            // Commands name the controller by its MAC address; other controllers stay silent.
+            string[] words = request.Split(' ');
+            Device target = words.Length > 1 ? devices.Find(device => device.Mac == words[1]) : null;
+            if (target == null)
+            {
+                Console.WriteLine("{0}: no such controller, not answered", request);
+                return;
+            }
+            string answer = CarryOut(target, words);
+            Console.WriteLine("{0}: {1}", request, answer);
+            Reply(from, answer);
+        }
+
+        private static string CarryOut(Device device, string[] words)
+        {
+            switch (words[0])
+            {
+                case "SET":
+                    // SET mac index DHCP, or SET mac index STATIC ip mask gateway
+                    int index;
+                    if (words.Length < 4 || !Int32.TryParse(words[2], out index) || index < 0 || index >= device.Interfaces.Length)
+                        return "ERROR Controller " + device.Mac + " has no such interface.";
+                    string[] fields = device.Interfaces[index].Split(' ');
+                    if (fields[5] == "RO")
+                        return "ERROR Interface " + fields[0] + " of controller " + device.Mac + " is read-only.";
+                    fields[1] = words[3];
+                    if (words[3] == "STATIC")
+                        Array.Copy(words, 4, fields, 2, 3);
+                    device.Interfaces[index] = String.Join(" ", fields);
+                    return "OK Interface " + fields[0] + " set to " + String.Join(" ", fields, 1, 4) + ".";
+                default:
+                    return "ERROR Unknown command " + words[0] + ".";
             }
         }
 

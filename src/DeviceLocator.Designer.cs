@@ -113,8 +113,10 @@ namespace ICC_Device_Locator
             this.rebootButton.Name = "rebootButton";
             this.rebootButton.Size = new System.Drawing.Size(150, 23);
             this.rebootButton.TabIndex = 4;
+            this.rebootButton.Tag = "REBOOT";
             this.rebootButton.Text = global::ICC_Device_Locator.Properties.Resources.RebootButton;
             this.rebootButton.UseVisualStyleBackColor = true;
+            this.rebootButton.Click += new System.EventHandler(this.commandButton_Click);
             // 
             // rebootMessage
             // 
@@ -130,8 +132,10 @@ namespace ICC_Device_Locator
             this.startApplicationButton.Name = "startApplicationButton";
             this.startApplicationButton.Size = new System.Drawing.Size(150, 23);
             this.startApplicationButton.TabIndex = 6;
+            this.startApplicationButton.Tag = "START_APPLICATION";
             this.startApplicationButton.Text = global::ICC_Device_Locator.Properties.Resources.StartApplicationButton;
             this.startApplicationButton.UseVisualStyleBackColor = true;
+            this.startApplicationButton.Click += new System.EventHandler(this.commandButton_Click);
             // 
             // startApplicationMessage
             // 
@@ -147,8 +151,10 @@ namespace ICC_Device_Locator
             this.startBootloaderButton.Name = "startBootloaderButton";
             this.startBootloaderButton.Size = new System.Drawing.Size(150, 23);
             this.startBootloaderButton.TabIndex = 8;
+            this.startBootloaderButton.Tag = "START_BOOTLOADER";
             this.startBootloaderButton.Text = global::ICC_Device_Locator.Properties.Resources.StartBootloaderButton;
             this.startBootloaderButton.UseVisualStyleBackColor = true;
+            this.startBootloaderButton.Click += new System.EventHandler(this.commandButton_Click);
             // 
             // startBootloaderMessage
             // 
@@ -164,8 +170,10 @@ namespace ICC_Device_Locator
             this.startRecoveryButton.Name = "startRecoveryButton";
             this.startRecoveryButton.Size = new System.Drawing.Size(150, 23);
             this.startRecoveryButton.TabIndex = 10;
+            this.startRecoveryButton.Tag = "START_RECOVERY";
             this.startRecoveryButton.Text = global::ICC_Device_Locator.Properties.Resources.StartRecoveryButtom;
             this.startRecoveryButton.UseVisualStyleBackColor = true;
+            this.startRecoveryButton.Click += new System.EventHandler(this.commandButton_Click);
             // 
             // startRecoveryMessage
             // 
@@ -181,8 +189,10 @@ namespace ICC_Device_Locator
             this.systemRestoreButton.Name = "systemRestoreButton";
             this.systemRestoreButton.Size = new System.Drawing.Size(150, 23);
             this.systemRestoreButton.TabIndex = 12;
+            this.systemRestoreButton.Tag = "RESTORE";
             this.systemRestoreButton.Text = global::ICC_Device_Locator.Properties.Resources.SystemRestoreButton;
             this.systemRestoreButton.UseVisualStyleBackColor = true;
+            this.systemRestoreButton.Click += new System.EventHandler(this.commandButton_Click);
             // 
             // systemRestoreMessage
             // 

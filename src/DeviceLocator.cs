@@ -65,6 +65,15 @@ namespace ICC_Device_Locator
         }
 
         /// <summary>
+        /// The other five buttons send the command in their Tag for the selected controller.
+        /// </summary>
+        private void commandButton_Click(object sender, EventArgs e)
+        {
+            Button button = (Button)sender;
+            SendCommand(button, button.Tag + " " + SelectedController.MacAddress);
+        }
+
+        /// <summary>
         /// Sends a command through a ProgressForm titled after its button, then locates again.
         /// </summary>
         private void SendCommand(Button button, string command)

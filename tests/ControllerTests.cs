@@ -92,6 +92,43 @@ namespace ICC_Device_Locator.Tests
             Assert.Contains("read-only", failure.Message);
         }
 
+        /// <summary>
+        /// Sends the command of a main window button for one controller, as the button does.
+        /// </summary>
+        private static object Press(string buttonName, string macAddress)
+        {
+            using (DeviceLocator window = new DeviceLocator())
+            {
+                return Run(Controller.SendCommand, window.Controls[buttonName].Tag + " " + macAddress).Result;
+            }
+        }
+
+        [Theory]
+        [InlineData("startBootloaderButton", "startRecoveryButton", "Bootloader", false)]
+        [InlineData("startRecoveryButton", "startBootloaderButton", "Recovery", false)]
+        [InlineData("startApplicationButton", "startBootloaderButton", "Application", false)]
+        [InlineData("rebootButton", "startRecoveryButton", "Application", false)]
+        [InlineData("systemRestoreButton", "startBootloaderButton", "Bootloader", true)]
+        public void CommandButtonChangesTheController(string buttonName, string firstButtonName, string mode, bool dhcp)
+        {
+            string macAddress = Locate()[0].MacAddress;
+            Press(firstButtonName, macAddress);
+            Run(Controller.SendCommand, Controller.NetworkSettingsCommand(macAddress, 0, false,
+                IPAddress.Parse("172.16.5.20"), IPAddress.Parse("255.255.0.0"), IPAddress.Parse("172.16.0.1")));
+            Press(buttonName, macAddress);
+            Controller controller = Locate()[0];
+            Assert.Equal(mode, controller.Mode);
+            Assert.Equal(dhcp, controller.Interfaces[0].DhcpEnabled);
+            Assert.Equal(dhcp ? "192.168.1.101" : "172.16.5.20", controller.Interfaces[0].IpAddress.ToString());
+        }
+
+        [Fact]
+        public void CommandForAnUnknownControllerEndsInNoReply()
+        {
+            Exception failure = Assert.Throws<TimeoutException>(() => Press("rebootButton", "00:00:00:00:00:00"));
+            Assert.Equal("No reply from controller 00:00:00:00:00:00.", failure.Message);
+        }
+
         [Fact]
         public void ProgressFormEndsOkWithTheResultText()
         {

@@ -20,6 +20,7 @@ namespace ControllerStandIn
             public string Mac;
             public string Mode = "Application";
             public string[] Interfaces;
+            public string[] FactoryInterfaces;
         }
 
         private readonly UdpClient socket;
@@ -37,12 +38,9 @@ namespace ControllerStandIn
         /// </summary>
         private static Device NewDevice(string mac, string leasedAddress)
         {
-            return new Device
-            {
-                Mac = mac,
-                Interfaces = new[] { "eth0 DHCP " + leasedAddress + " 255.255.255.0 192.168.1.1 RW",
-                    "eth1 STATIC 10.0.0.1 255.255.255.0 0.0.0.0 RO" }
-            };
+            string[] interfaces = { "eth0 DHCP " + leasedAddress + " 255.255.255.0 192.168.1.1 RW",
+                "eth1 STATIC 10.0.0.1 255.255.255.0 0.0.0.0 RO" };
+            return new Device { Mac = mac, Interfaces = (string[])interfaces.Clone(), FactoryInterfaces = interfaces };
         }
 
         /// <summary>
@@ -109,6 +107,21 @@ namespace ControllerStandIn
                         Array.Copy(words, 4, fields, 2, 3);
                     device.Interfaces[index] = String.Join(" ", fields);
                     return "OK Interface " + fields[0] + " set to " + String.Join(" ", fields, 1, 4) + ".";
+                case "REBOOT":
+                    device.Mode = "Application";
+                    return "OK Controller restarted in Application mode; saved settings kept.";
+                case "START_APPLICATION":
+                    device.Mode = "Application";
+                    return "OK Application started.";
+                case "START_BOOTLOADER":
+                    device.Mode = "Bootloader";
+                    return "OK Bootloader started.";
+                case "START_RECOVERY":
+                    device.Mode = "Recovery";
+                    return "OK Recovery mode started.";
+                case "RESTORE":
+                    device.Interfaces = (string[])device.FactoryInterfaces.Clone();
+                    return "OK Factory default network settings restored.";
                 default:
                     return "ERROR Unknown command " + words[0] + ".";
             }

@@ -42,7 +42,7 @@ namespace ICC_Device_Locator
             // 
             // cancel
             // 
-            this.cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cancel.DialogResult = System.Windows.Forms.DialogResult.None;
             this.cancel.Location = new System.Drawing.Point(405, 28);
             this.cancel.Name = "cancel";
             this.cancel.Size = new System.Drawing.Size(75, 23);

@@ -71,8 +71,8 @@ namespace ICC_Device_Locator
             System.Timers.Timer timer = new System.Timers.Timer(3000);
             timer.AutoReset = false;
             // The timer fires on a thread-pool thread, hence the Invoke. The dispose checks cover
-            // a dialog that is already closed, for example by the Cancel button, whose
-            // DialogResult closes it at once.
+            // a dialog that is already closed. The Cancel button doesn't close it: the dialog
+            // waits for the work to end.
             timer.Elapsed += (obj, args) =>
             {
                 if (!this.Disposing && !this.IsDisposed && this.InvokeRequired)

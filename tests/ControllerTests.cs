@@ -150,25 +150,27 @@ namespace ICC_Device_Locator.Tests
         }
 
         [Fact]
-        public void ProgressFormCancelStopsTheWork()
+        public void ProgressFormCancelStopsTheWorkAndWaitsForIt()
         {
-            bool cancelled = false;
+            bool ended = false;
             ProgressForm progress = null;
             progress = new ProgressForm("Work", (s, e) =>
             {
                 progress.BeginInvoke(new MethodInvoker(((Button)progress.Controls["cancel"]).PerformClick));
-                for (int i = 0; i < 500 && !cancelled; i++)
+                for (int i = 0; i < 500 && !e.Cancel; i++)
                 {
                     Thread.Sleep(10);
-                    cancelled = ((BackgroundWorker)s).CancellationPending;
+                    e.Cancel = ((BackgroundWorker)s).CancellationPending;
                 }
+                Thread.Sleep(500);
+                ended = true;
             }, null);
             using (progress)
             {
                 Assert.Equal(DialogResult.Cancel, progress.ShowDialog());
             }
-            // The dialog closes at once; the work ends once it sees the request.
-            Assert.True(SpinWait.SpinUntil(() => cancelled, 5000));
+            // The dialog closes only once the work has ended.
+            Assert.True(ended);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace ICC_Device_Locator
             backgroundWorker.WorkerSupportsCancellation = true;
             // The work function runs on the worker thread. Its progress values must stay within 0
             // to 100, the progress bar's range.
-            backgroundWorker.DoWork += workFunction.Invoke;
+            backgroundWorker.DoWork += workFunction;
             backgroundWorker.ProgressChanged += ProgressChanged;
             backgroundWorker.RunWorkerCompleted += RunWorkerCompleted;
         }
